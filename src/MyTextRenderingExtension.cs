@@ -21,11 +21,11 @@ namespace MyTextRenderingExtension
         {
             // The writer is flushed but never disposed, so the stream obtained from the callback
             // is left open here.
-            var stream = new StreamWriter(createStreamCallback("Test", "txt", null, "text/plain"));
-            Write(stream, report, 0);
+            var writer = new StreamWriter(createStreamCallback("Test", "txt", null, "text/plain"));
+            Write(writer, report, 0);
             // Flush is required: without it, buffered text may never reach the stream, since the
             // writer is not disposed.
-            stream.Flush();
+            writer.Flush();
             return true;
         }
 
